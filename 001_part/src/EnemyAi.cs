@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class EnemyAi : MonoBehaviour
+{
+    /// <summary>
+    /// Public, so Unity serializes it and shows it in the Inspector.
+    /// </summary>
+    public int Enemyid;
+    /// <summary>
+    /// Unity creates components itself; never construct with new.
+    /// </summary>
+    public EnemyAi()
+    {
+
+    }
+
+    private void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    private void Update()
+    {
+    }
+
+}

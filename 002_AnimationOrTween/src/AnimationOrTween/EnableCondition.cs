@@ -1,0 +1,21 @@
+using UnityEngine;
+
+class EmptyPlaceholder
+{
+}
+
+namespace AnimationOrTween
+{
+	/// <summary>
+	/// Type of enable condition for tweens.
+	/// </summary>
+
+	public enum EnableCondition
+	{
+		/// <summary>
+		/// Zero is the default, so an unset field does nothing.
+		/// </summary>
+		DoNothing = 0,
+		EnableThenPlay = 1,
+	}
+}
