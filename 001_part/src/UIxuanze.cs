@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class UIxuanze : MonoBehaviour 
+public partial class UIxuanze : MonoBehaviour 
 {
     private void xuanzeplay()
     {

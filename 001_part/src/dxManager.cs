@@ -138,7 +138,7 @@ public class dxManager : MonoBehaviour
         }
         else
         {
-            idf = new int[] { Id - 1, ludezhonglei-1 };
+            idf = new int[] { Id - 1, index-1 };
         }
         return idf;
     }

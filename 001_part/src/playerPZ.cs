@@ -172,8 +172,10 @@ public class playerPZ : MonoBehaviour
                 }
                 else if (shengmingzhi == 1)                                            //玩家无生命单碰到敌车调用的脚本
                 {
-                    // Coins are added to the saved total before the ranking is saved.
+                    // Coins are added to the saved total, and the score is written before save()
+                    // ranks it.
                     PlayerPrefs.SetInt("PlayerCoin", PlayerPrefs.GetInt("PlayerCoin") + jiajinbi);
+                    PlayerPrefs.SetString("zishen", ""+playScore);
                     save();
                     float aa = _playerl2.transform.position.z;                                //用来显示玩家和上一次积分的比较
                     int a = Mathf.FloorToInt(aa);
@@ -181,9 +183,6 @@ public class playerPZ : MonoBehaviour
                     // The previous run's time is read before being overwritten, so it can be shown
                     // next to the new one.
                     int gg = PlayerPrefs.GetInt("timeshijian");                           //用来显示时间和上一次的时间比较
-                    // Score is written before save(), which reads it, but only after save() has
-                    // already run, so the ranking uses the score left from the run before.
-                    PlayerPrefs.SetString("zishen", ""+playScore);
                     PlayerPrefs.SetInt("timeshijian",playTime);
                     PlayerPrefs.SetInt("shijian1", gg);
                     StartCoroutine("lingxue");
@@ -346,10 +345,8 @@ public class playerPZ : MonoBehaviour
             {
                 BGM.Stop();
             }
-            // The death call on Move runs only when sound is on; the control script's death call
-            // always runs.
-            Move.self.PlayerDead(); //这句话是一句被监听的脚本
         }
+        Move.self.PlayerDead(); //这句话是一句被监听的脚本
         playerkongzhiqi.Playerkongzhiqi.PlayerDead();
         yield return new WaitForSeconds(1f);                                      //一秒的停顿
         // The life is taken only after the wait.

@@ -80,6 +80,9 @@ public class UIGameSceneManager : MonoBehaviour
 
 	public void showGameOverPanel()
 	{
+		pausePanel.SetActiveRecursively(false);
+		scorePanel.SetActiveRecursively(false);
+		gameOverPanel.SetActiveRecursively(true);
 	}	
 	// hides all game over panels (during game play only)
 	public void hideGameOverPanel()

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Car select screen; the car index picks the stat bars, the lock state, the unlock price and the
 /// stats saved for the race.
 /// </summary>
-public class UIxuanze : MonoBehaviour {
+public partial class UIxuanze : MonoBehaviour {
     public int xuanchezhi;   //选车的值为
     public GameObject pinyiche;
 	public UIFilledSprite acc;
