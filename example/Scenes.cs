@@ -55,6 +55,12 @@ public static class Scenes
         return go;
     }
 
+    static GameObject Mesh(GameObject go)
+    {
+        go.AddComponent<MeshRenderer>();
+        return go;
+    }
+
     static UILabel Label(string name, GameObject parent) { return Obj(name, parent).AddComponent<UILabel>(); }
 
     static UISprite Sprite(string name, GameObject parent, string spriteName = "")
@@ -194,9 +200,7 @@ public static class Scenes
         tint.AddComponent<ParticleRenderer>();
         tint.AddComponent<Kongzhitexiao>();
         NcDetachObject.Create(flame, tint);
-        GameObject shield = Obj("shield", player);
-        shield.AddComponent<MeshRenderer>();
-        shield.AddComponent<kezhuanBJ>();
+        Mesh(Obj("shield", player)).AddComponent<kezhuanBJ>();
         player.AddComponent<Move>();
         playerkongzhiqi control = player.AddComponent<playerkongzhiqi>();
         playerPZ crash = player.AddComponent<playerPZ>();
@@ -231,32 +235,26 @@ public static class Scenes
         GameObject coins = Obj("jinbiweizhi");
         jinbishengcheng row = coins.AddComponent<jinbishengcheng>();
         coins.AddComponent<jinbiguanli>();
-        row.jinbiSC = Box(Host.Prefab("jinbiSC", "qian"), 3, 6, 3);
-        row.jinbiSC.AddComponent<MeshRenderer>();
+        row.jinbiSC = Mesh(Box(Host.Prefab("jinbiSC", "qian"), 3, 6, 3));
         row.jinbiSC.AddComponent<jinbiPZ>();
-        Obj("Plane059", row.jinbiSC).AddComponent<MeshRenderer>();
-        Obj("Sphere001", row.jinbiSC).AddComponent<MeshRenderer>();
-        GameObject coin = Box(Obj("jinbi", null, "qian"), 3, 6, 3);
-        coin.AddComponent<MeshRenderer>();
+        Mesh(Obj("Plane059", row.jinbiSC));
+        Mesh(Obj("Sphere001", row.jinbiSC));
+        GameObject coin = Mesh(Box(Obj("jinbi", null, "qian"), 3, 6, 3));
         coin.AddComponent<jinbi>();
         coin.AddComponent<jinbizsxz>();
         GameObject energy = Box(Obj("nengliang", null, "nengliang"), 4, 6, 4);
         nengliangdaoju stone = energy.AddComponent<nengliangdaoju>();
-        for (int i = 0; i < 2; i++) stone.nenglibenshe[i] = Obj("nengliang" + i, energy);
-        stone.nenglibenshe[0].AddComponent<MeshRenderer>();
+        stone.nenglibenshe[0] = Mesh(Obj("nengliang0", energy));
+        stone.nenglibenshe[1] = Obj("nengliang1", energy);
 
         Obj("daojuManager").AddComponent<daojuManager>();
-        GameObject speed = Box(At(Obj("jiasu"), 0, 6, 600), 6, 12, 6);
-        speed.AddComponent<MeshRenderer>();
+        GameObject speed = Mesh(Box(At(Obj("jiasu"), 0, 6, 600), 6, 12, 6));
         speed.AddComponent<jiasuPZ>();
         speed.AddComponent<daojuxunzhuanPZ>();
-        GameObject slow = Box(At(Obj("jiansu"), 8, 6, 1200), 6, 12, 6);
-        slow.AddComponent<MeshRenderer>();
+        GameObject slow = Mesh(Box(At(Obj("jiansu"), 8, 6, 1200), 6, 12, 6));
         slow.AddComponent<jiansuPZ>();
         slow.AddComponent<xuanzhuanPZ>();
-        GameObject magnet = Box(At(Obj("xitie"), 0, 6, 900), 6, 12, 6);
-        magnet.AddComponent<MeshRenderer>();
-        magnet.AddComponent<xijinbitiePZ>();
+        Mesh(Box(At(Obj("xitie"), 0, 6, 900), 6, 12, 6)).AddComponent<xijinbitiePZ>();
         GameObject hidden = At(Obj("yinshen"), 8, 6, 1500);
         hidden.AddComponent<daojuzishenxz>();
         hidden.AddComponent<wudiPZ>();
@@ -278,15 +276,9 @@ public static class Scenes
         blink.dengdonghua = Clip("dengguang");
         lights.AddComponent<Animation>().AddClip(blink.dengdonghua, "dengguang");
         Obj("deng").AddComponent<dixing2deng>();
-        GameObject road = Obj("road3");
-        road.AddComponent<MeshRenderer>();
-        road.AddComponent<Road3Pixel>();
-        GameObject screen = Obj("screen");
-        screen.AddComponent<MeshRenderer>();
-        screen.AddComponent<tupianpianyi>();
-        GameObject sign = Obj("daobiao");
-        sign.AddComponent<MeshRenderer>();
-        sign.AddComponent<daobiao>();
+        Mesh(Obj("road3")).AddComponent<Road3Pixel>();
+        Mesh(Obj("screen")).AddComponent<tupianpianyi>();
+        Mesh(Obj("daobiao")).AddComponent<daobiao>();
         GameObject debug = Obj("Debug");
         debug.AddComponent<GUIText>();
         debug.AddComponent<Console>();

@@ -7,6 +7,16 @@ public class CarSelectTests
 
     static float Bar(string name) { return Play.Find(name).GetComponent<UIFilledSprite>().fillAmount; }
 
+    static void Swipe(float fromX, float toX)
+    {
+        Input.SetTouch(TouchPhase.Began, fromX, 200);
+        Play.Wait(0.1f);
+        Input.SetTouch(TouchPhase.Moved, toX, 200);
+        Play.Wait(0.1f);
+        Input.SetTouch(TouchPhase.Ended, toX, 200);
+        Play.Wait(1.1f);
+    }
+
     static void AtCarSelect(int coins)
     {
         Play.Fresh();
@@ -33,21 +43,11 @@ public class CarSelectTests
         Play.Wait(1.1f);
         Play.Near(showPosition, Play.Find("car3").transform.position);
 
-        Input.SetTouch(TouchPhase.Began, 300, 200);
-        Play.Wait(0.1f);
-        Input.SetTouch(TouchPhase.Moved, 450, 200);
-        Play.Wait(0.1f);
-        Input.SetTouch(TouchPhase.Ended, 450, 200);
-        Play.Wait(1.1f);
+        Swipe(300, 450);
         Play.Near(showPosition, Play.Find("car2").transform.position);
         Assert.Equal(3 / 9f, Bar("spd"), 3);
 
-        Input.SetTouch(TouchPhase.Began, 450, 200);
-        Play.Wait(0.1f);
-        Input.SetTouch(TouchPhase.Moved, 300, 200);
-        Play.Wait(0.1f);
-        Input.SetTouch(TouchPhase.Ended, 300, 200);
-        Play.Wait(1.1f);
+        Swipe(450, 300);
         Play.Near(showPosition, Play.Find("car3").transform.position);
     }
 
