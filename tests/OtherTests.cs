@@ -24,6 +24,7 @@ public class OtherTests
 
         Play.Wait(3.5f);
         Assert.True(lights.IsPlaying("dengguang") && lights["dengguang"].speed == 2);
+        Assert.Equal(WrapMode.Loop, Play.Find("lights").GetComponent<didengdonghua>().dengdonghua.wrapMode);
         Assert.Equal(player.transform.position.z + 460, Play.Find("bg").transform.position.z, 1);
         Assert.Equal(player.transform.position.z + 10, Play.Find("shadow").transform.position.z, 1);
     }
@@ -78,6 +79,7 @@ public class OtherTests
         Assert.Contains("[log] already created", Play.Said(() => PaymentSDK.getInstance.initPaymentSDK()));
         string said = Play.Said(() => PaymentSDK.getInstance.doCharge(3));
         Assert.Contains("[log] 2,3,not paid", said);
+        Assert.Equal(0, Host.errors);
         Assert.Equal(PaymentResultCode.PAYMENT_FAILED, PaymentSDK.getInstance.getResult(3));
         Assert.Equal(PaymentResultCode.PAYMENT_NORESULT, PaymentSDK.getInstance.getResult(99));
         Assert.False(PaymentSDK.getInstance.haveGift() || PaymentSDK.getInstance.haveMoreGame());
