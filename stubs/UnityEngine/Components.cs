@@ -93,11 +93,7 @@ namespace UnityEngine
     {
         Material shared;
 
-        public Material material
-        {
-            get { return shared ?? (shared = new Material()); }
-            set { shared = value; }
-        }
+        public Material material { get { return shared ?? (shared = new Material()); } }
     }
 
     public class MeshRenderer : Renderer { }

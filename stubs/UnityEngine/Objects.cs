@@ -33,8 +33,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         public Transform transform { get; private set; }
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -50,8 +48,6 @@ namespace UnityEngine
         {
             get { return !destroyed && activeSelf && (transform.parent == null ? !prefab : transform.parent.gameObject.live); }
         }
-
-        public GameObject gameObject { get { return this; } }
 
         public bool active
         {
@@ -111,7 +107,7 @@ namespace UnityEngine
 
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+        public string tag { get { return gameObject.tag; } }
 
         public Transform transform { get { return gameObject.transform; } }
 
