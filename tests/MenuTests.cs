@@ -9,7 +9,7 @@ public class MenuTests
     {
         Play.Fresh();
         Play.Wait(0.1f);
-        foreach (string key in new[] { "paihangdiyi", "paihangdier", "paihangdisan" }) Assert.Equal("0", PlayerPrefs.GetString(key));
+        Assert.Equal("0 0 0", Play.TopThree());
         Assert.Equal(new[] { 1, 0, 0 }, new[] { PlayerPrefs.GetInt("chejiesuo1"), PlayerPrefs.GetInt("chejiesuo2"), PlayerPrefs.GetInt("chejiesuo3") });
 
         PlayerPrefs.SetString("paihangdiyi", "900");
@@ -33,9 +33,7 @@ public class MenuTests
     public void LeaderboardSlidesInWithTheTopThreeAndOwnScoreThenOut()
     {
         Play.Fresh();
-        PlayerPrefs.SetString("paihangdiyi", "500");
-        PlayerPrefs.SetString("paihangdier", "300");
-        PlayerPrefs.SetString("paihangdisan", "100");
+        Play.SetTopThree("500", "300", "100");
         PlayerPrefs.SetString("zishen", "300");
         Play.Tap("Menu", "uipaihang");
         Play.Wait(0.6f);

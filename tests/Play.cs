@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -67,6 +68,17 @@ static class Play
         Vector3 d = expected - actual;
         Assert.True(d.x * d.x + d.y * d.y + d.z * d.z < 1e-4, expected + " != " + actual);
     }
+
+    static readonly string[] topThreeKeys = { "paihangdiyi", "paihangdier", "paihangdisan" };
+
+    /// <summary>The saved top three, first to third.</summary>
+    public static void SetTopThree(string first, string second, string third)
+    {
+        string[] scores = { first, second, third };
+        for (int i = 0; i < 3; i++) PlayerPrefs.SetString(topThreeKeys[i], scores[i]);
+    }
+
+    public static string TopThree() { return string.Join(" ", topThreeKeys.Select(key => PlayerPrefs.GetString(key))); }
 
     /// <summary>What the game printed (ads, payments, logs) while act ran.</summary>
     public static string Said(Action act)

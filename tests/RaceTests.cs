@@ -150,7 +150,7 @@ public class RaceTests
         Assert.Equal(17, PlayerPrefs.GetInt("PlayerCoin"));
         string score = PlayerPrefs.GetString("zishen");
         Assert.InRange(int.Parse(score), Z(player) - 15, Z(player));
-        Assert.Equal("100000 " + score + " 0", PlayerPrefs.GetString("paihangdiyi") + " " + PlayerPrefs.GetString("paihangdier") + " " + PlayerPrefs.GetString("paihangdisan"));
+        Assert.Equal("100000 " + score + " 0", Play.TopThree());
         Assert.Equal(Mathf.FloorToInt(Z(player)), PlayerPrefs.GetInt("julishuzi"));
         Assert.Equal(crash.playTime, PlayerPrefs.GetInt("timeshijian"));
         Play.Wait(1.1f);
@@ -350,9 +350,7 @@ public class RaceTests
     {
         Play.Race();
         PlayerPrefs.SetString("zihouchengjie", "1234");
-        PlayerPrefs.SetString("paihangdiyi", "900");
-        PlayerPrefs.SetString("paihangdier", "800");
-        PlayerPrefs.SetString("paihangdisan", "700");
+        Play.SetTopThree("900", "800", "700");
         Play.Tap("GameUI", "showPausePanel");
         Play.Tap("GameUI", "zantingscore");
         Play.Wait(0.05f);

@@ -8,14 +8,12 @@ public class RuleTests
     public void SaveRanksAScoreFirstSecondThirdOrNotAtAll()
     {
         Play.Race(1, false);
-        PlayerPrefs.SetString("paihangdiyi", "300");
-        PlayerPrefs.SetString("paihangdier", "200");
-        PlayerPrefs.SetString("paihangdisan", "100");
+        Play.SetTopThree("300", "200", "100");
         string[] ranked = new[] { "250", "400", "260", "260", "10" }.Select(score =>
         {
             PlayerPrefs.SetString("zishen", score);
             playerPZ.PlayerPZ.save();
-            return PlayerPrefs.GetString("paihangdiyi") + " " + PlayerPrefs.GetString("paihangdier") + " " + PlayerPrefs.GetString("paihangdisan");
+            return Play.TopThree();
         }).ToArray();
         Assert.Equal(new[] { "300 250 200", "400 300 250", "400 300 260", "400 300 260", "400 300 260" }, ranked);
     }
