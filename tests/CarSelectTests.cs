@@ -3,7 +3,7 @@ using Xunit;
 
 public class CarSelectTests
 {
-    static readonly Vector3 showPosition = new Vector3(-9.277785f, -7.681274f, 38.69955f);
+    internal static readonly Vector3 showPosition = new Vector3(-9.277785f, -7.681274f, 38.69955f);
 
     static float Bar(string name) { return Play.Find(name).GetComponent<UIFilledSprite>().fillAmount; }
 

@@ -83,6 +83,10 @@ public class RaceTests
         Assert.Equal(3100 - 9, roads.Max(Z), 0);
     }
 
+    // A respawned rival stands 1400 to 1899 ahead of the player; in the rest of that frame the
+    // player may gain up to 150 / 40 on it, or it up to 119 / 40 on the player.
+    const float respawnNear = 1400 - 150 / 40f, respawnFar = 1899 + 119 / 40f;
+
     [Fact]
     public void RivalsArePlacedDriveRespawnAheadAndTwoThatTouchStopAndRespawn()
     {
@@ -97,11 +101,11 @@ public class RaceTests
         }
         Play.Wait(0.5f);
         Assert.True(Z(rivals[0]) > 200 + 40);
-        Assert.All(rivals, r => Assert.InRange(Z(r) - Z(player), 0, 1500 + 60));
+        Assert.All(rivals, r => Assert.InRange(Z(r) - Z(player), 0, respawnFar));
 
         Place(rivals[0], 0, 2.8f, Z(player) - 1001);
         Play.Wait(0.025f);
-        Assert.InRange(Z(rivals[0]) - Z(player), 1390, 1900);
+        Assert.InRange(Z(rivals[0]) - Z(player), respawnNear, respawnFar);
 
         foreach (GameObject r in new[] { rivals[1], rivals[2] })
         {
@@ -113,7 +117,7 @@ public class RaceTests
         Assert.Equal(0, rivals[2].GetComponent<EnemyMove>().zishenSd);
         Play.Wait(2);
         Assert.All(new[] { rivals[1], rivals[2] }, r => Assert.InRange(r.GetComponent<EnemyMove>().zishenSd, 90, 119));
-        Assert.All(new[] { rivals[1], rivals[2] }, r => Assert.InRange(Z(r) - Z(player), 1390, 1900));
+        Assert.All(new[] { rivals[1], rivals[2] }, r => Assert.InRange(Z(r) - Z(player), respawnNear, respawnFar));
     }
 
     [Fact]
@@ -134,6 +138,9 @@ public class RaceTests
         Assert.True(!Play.Find("xueliang0") && Play.Find("xueliang1") && Play.Find("xueliang2"));
         Assert.True(Z(player) > z);
         Assert.Equal(jinbishengcheng.dairuzhi, Z(jinbishengcheng.yuzhiwu[0]));
+        float clock = UIMainGamePanel.instance.kaishiyunxing;
+        Play.Wait(1);
+        Assert.Equal(clock + 1, UIMainGamePanel.instance.kaishiyunxing, 2);
     }
 
     [Fact]
@@ -156,7 +163,7 @@ public class RaceTests
         Play.Wait(1.1f);
         Assert.Equal(0, playerPZ.shengmingzhi);
         Assert.True(Play.Find("GameOverPanel") && !Play.Find("PausePanel") && !Play.Find("ScorePanel"));
-        Assert.Equal(score + " 100000 " + PlayerPrefs.GetInt("julishuzi"), Text("score") + " " + Text("best") + " " + Text("distance"));
+        Assert.Equal(score + " 100000 " + PlayerPrefs.GetInt("julishuzi") + " 7", Text("score") + " " + Text("best") + " " + Text("distance") + " " + Text("coins"));
     }
 
     [Fact]
@@ -381,8 +388,12 @@ public class RaceTests
         Play.Wait(4.1f);
         Assert.True(Move.kaidaiding && Z(player) > 0);
 
+        Play.Tap("GameUI", "showPausePanel");
+        Play.Wait(0.2f);
         Play.Tap("GameUI", "chongxuanche");
         Assert.Equal("xuanzeScene", Host.level);
+        Play.Wait(1.1f);
+        Play.Near(CarSelectTests.showPosition, Play.Find("car1").transform.position);
         Play.Race();
         Play.Tap("GameUI", "fanhuizhujiemian");
         Assert.Equal("Start", Host.level);

@@ -185,6 +185,7 @@ public class playerPZ : MonoBehaviour
                     int gg = PlayerPrefs.GetInt("timeshijian");                           //用来显示时间和上一次的时间比较
                     PlayerPrefs.SetInt("timeshijian",playTime);
                     PlayerPrefs.SetInt("shijian1", gg);
+                    PlayerPrefs.SetInt("jianbishu1", jiajinbi);
                     StartCoroutine("lingxue");
                     PlayerPrefs.SetString("zihouchengjie", PlayerPrefs.GetString("zishen"));
                 }
@@ -383,6 +384,7 @@ public class playerPZ : MonoBehaviour
         // Must match the length of the transform animation; input stays off until it ends.
         yield return new WaitForSeconds(2f);//暂停时间为多少可以改这个数字 要和播放变形动画的时间相等
         xulizhi = 0;
+        timetingfu1 = false;
         playerkongzhiqi.Playerkongzhiqi.putongsuxiang = true;
         playerkongzhiqi.Playerkongzhiqi.kongzhiban = true;
         // The life is taken after the pause, then the car is recentred in the middle lane and the

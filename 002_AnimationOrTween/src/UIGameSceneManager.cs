@@ -196,6 +196,7 @@ public class UIGameSceneManager : MonoBehaviour
         // scene loads.
         playerkongzhiqi.kaishibool = true;
         Move.kaidaiding = false;
+        Time.timeScale = 1;
         Application.LoadLevel("xuanzeScene");
     }
 
