@@ -59,7 +59,9 @@ public class OtherTests
         Assert.Equal(5, Host.Live().Count(g => g.name == "jinGUI(Clone)"));
         Assert.Equal(0.2f, first.color.a, 3);
         Assert.True(first.pixelInset.x < 0 && first.pixelInset.y > 0 && first.pixelInset.width > 20);
-        Play.Wait(3);
+        Play.Wait(1);
+        Assert.True(first.pixelInset.width <= 30.5f && first.pixelInset.height <= 30.5f, first.pixelInset.width + " wide");
+        Play.Wait(2);
         Assert.False(first);
         Assert.InRange(Host.Live().Count(g => g.name == "jinGUI(Clone)"), 60, 110);
     }

@@ -55,8 +55,6 @@ public class daojuManager : MonoBehaviour
                 chazhaodao = roadArr1[j];
                 if (ran == 0)
                 {
-                    // Cases 0 and 2 both place at x = 8, so x = 8 is chosen twice as often as x =
-                    // 0.
                     game.transform.position = new Vector3(8, 6, chazhaodao.transform.position.z);
                 }
                 else if (ran == 1)
@@ -65,7 +63,7 @@ public class daojuManager : MonoBehaviour
                 }
                 else if (ran == 2)
                 {
-                    game.transform.position = new Vector3(8, 6, chazhaodao.transform.position.z);
+                    game.transform.position = new Vector3(-8, 6, chazhaodao.transform.position.z);
                 }
             }
 

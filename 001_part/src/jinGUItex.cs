@@ -31,17 +31,17 @@ public class jinGUItex : MonoBehaviour {
         // Lerp by deltaTime*2 each frame moves a fixed fraction of the remaining gap, so the
         // motion slows near the target and never quite arrives.
         Vector2 vCenter = Vector2.Lerp(vA, vB, Time.deltaTime*2);
-        // Size grows by 0.5 pixels per frame, so growth depends on frame rate.
+        // Size grows by 0.5 pixels per frame up to goldScale, so growth depends on frame rate.
         width += 0.5f;
         height += 0.5f;
         GuiTexture.pixelInset = new Rect(vCenter.x, vCenter.y, guitexturePix.width+width, guitexturePix.height + height);
-        if (guitexturePix.width > goldScale)
+        if (guitexturePix.width + width > goldScale)
         {
-            guitexturePix.width = goldScale;
+            width = goldScale - guitexturePix.width;
         }
-        if (guitexturePix.height > goldScale)
+        if (guitexturePix.height + height > goldScale)
         {
-            guitexturePix.height = goldScale;
+            height = goldScale - guitexturePix.height;
         }
         // Once fully opaque the step flips to negative and stays so, fading out for the rest of
         // its flight.

@@ -24,9 +24,9 @@ public class jinbiPZ : MonoBehaviour {
             // The object is deactivated first, which also stops its Update and the magnet pull on
             // this coin.
             gameObject.active = false;                                   ////关闭这个对象
-            Transform[] a = gameObject.GetComponentsInChildren<Transform>();
-            // Assumes at least two Transforms from GetComponentsInChildren; index 0 is this object
-            // itself, index 1 its first child.
+            Transform[] a = gameObject.GetComponentsInChildren<Transform>(true);
+            // The object is inactive by now, so the inactive ones are asked for too; index 0 is this
+            // object itself, index 1 its first child.
             for (int i = 0; i < 2;i++ )
             {
               a[i].gameObject.GetComponent<MeshRenderer>().enabled = false;

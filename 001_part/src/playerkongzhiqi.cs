@@ -202,8 +202,8 @@ public class playerkongzhiqi : MonoBehaviour
 		panduanjiaoseche();//判断车是否出界
 
 		if (Application.platform == RuntimePlatform.Android) {
-			// GetTouch(0) assumes at least one touch this frame.
-			if (Input.GetTouch(0).phase == TouchPhase.Began && ban == false) {						//开始触屏
+			// With no finger on the screen there is no touch 0, and curTouchState keeps its value.
+			if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began && ban == false) {						//开始触屏
 				curTouchState = 1;
 				if(playerPZ.isFirstPlay)
 				{
@@ -211,11 +211,11 @@ public class playerkongzhiqi : MonoBehaviour
 					PlayerPrefs.SetInt("isFirstPlay" , 0);
 				}
 			}
-			else if(Input.GetTouch(0).phase == TouchPhase.Stationary && ban == false)		//按压触屏
+			else if(Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Stationary && ban == false)		//按压触屏
 			{
 				curTouchState = 2;
 			}
-			else if (Input.GetTouch(0).phase == TouchPhase.Ended && ban == false) 					//触屏结束
+			else if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended && ban == false) 					//触屏结束
 			{
 				curTouchState = 3;
 
@@ -326,9 +326,8 @@ public class playerkongzhiqi : MonoBehaviour
 		
 		Move.self.speedUp();
 		
-		// The argument is unused; speedUp reads the field xuli, which must be set before this
-		// call.
-		StartCoroutine("speedUp",xuli);
+		// speedUp takes no argument; it reads the field xuli, which must be set before this call.
+		StartCoroutine("speedUp");
 	}
 	
 	public IEnumerator speedUp()
@@ -466,8 +465,8 @@ public class playerkongzhiqi : MonoBehaviour
 				_transform.rotation = Quaternion.Lerp( _transform.rotation, Quaternion.Euler(0 , 0 , xishu), rotateSpeed * Time.deltaTime);
 				//调整摄像机旋转值
 				camera.transform.rotation = Quaternion.Lerp( camera.transform.rotation, Quaternion.Euler(
-					camera.transform.rotation.x , 
-					camera.transform.rotation.y , 
+					camera.transform.eulerAngles.x , 
+					camera.transform.eulerAngles.y , 
 					-xishu
 					), rotateSpeed * Time.deltaTime);
 		}

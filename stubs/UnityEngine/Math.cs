@@ -61,6 +61,20 @@ namespace UnityEngine
         /// <summary>Degrees about z, then x, then y, as the engine turns them.</summary>
         public static Quaternion Euler(float x, float y, float z) { return Axis(y, 0, 1, 0) * Axis(x, 1, 0, 0) * Axis(z, 0, 0, 1); }
 
+        /// <summary>The degrees that Euler takes back, each from 0 to 360.</summary>
+        public Vector3 eulerAngles
+        {
+            get
+            {
+                double ax = Math.Asin(Math.Max(-1, Math.Min(1, 2 * (w * x - y * z))));
+                double ay = Math.Atan2(2 * (w * y + x * z), 1 - 2 * (x * x + y * y));
+                double az = Math.Atan2(2 * (w * z + x * y), 1 - 2 * (x * x + z * z));
+                return new Vector3(Degrees(ax), Degrees(ay), Degrees(az));
+            }
+        }
+
+        static float Degrees(double radians) { return (float)((radians * 180 / Math.PI + 360) % 360); }
+
         public static Quaternion operator *(Quaternion a, Quaternion b)
         {
             return new Quaternion(

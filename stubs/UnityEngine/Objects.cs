@@ -81,6 +81,8 @@ namespace UnityEngine
             return transform.Tree().SelectMany(t => t.gameObject.components).OfType<T>().ToArray();
         }
 
+        public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return GetComponentsInChildren<T>(); }
+
         public static GameObject Find(string name) { return Host.Live().FirstOrDefault(g => g.name == name); }
 
         public static GameObject[] FindGameObjectsWithTag(string tag) { return Host.Live().Where(g => g.tag == tag).ToArray(); }
@@ -174,6 +176,8 @@ namespace UnityEngine
             get { return parentTransform == null ? localRotation : parentTransform.rotation * localRotation; }
             set { localRotation = parentTransform == null ? value.Normalized() : Quaternion.Inverse(parentTransform.rotation) * value.Normalized(); }
         }
+
+        public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 
         /// <summary>Setting the parent keeps the world position and rotation.</summary>
         public Transform parent

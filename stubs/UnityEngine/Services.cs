@@ -75,10 +75,11 @@ namespace UnityEngine
 
         public static int touchCount { get { return touches.Count; } }
 
-        /// <summary>With no finger on the screen, a touch that has ended already.</summary>
+        /// <summary>As the engine: an index past touchCount throws.</summary>
         public static Touch GetTouch(int index)
         {
-            return index < touches.Count ? touches[index] : new Touch { phase = TouchPhase.Canceled };
+            if (index >= touches.Count) throw new ArgumentException("Index out of bounds.");
+            return touches[index];
         }
 
         /// <summary>Host: a key goes down or up; Down and Up hold for the next frame.</summary>
