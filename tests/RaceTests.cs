@@ -236,6 +236,7 @@ public class RaceTests
         GameObject player = Play.Race();
         playerPZ crash = player.GetComponent<playerPZ>();
         player.GetComponent<playerkongzhiqi>().invincible = true;
+        Play.Find("MainGamePanel").transform.localPosition = new Vector3(0, 100, 0);
         GameObject rival = EnemyManager.EnemyArr[0];
         Play.Touch(rival);
         Play.Wait(0.05f);
@@ -248,6 +249,7 @@ public class RaceTests
         Assert.Equal(60, tip.transform.localScale.x, 1);
         Play.Wait(1);
         Assert.Equal(0.1f, tip.transform.localScale.x, 1);
+        Assert.Equal(-20, tip.transform.localPosition.y, 1);
         Assert.True(Z(rival) - Z(player) >= 1300);
         Play.Wait(0.3f);
         Assert.False(tip);

@@ -148,7 +148,7 @@ public class UICarSelect : MonoBehaviour
                 oldLocal.y = Input.GetTouch(0).position.y;
                 teached = true;
             }
-            else if (Input.GetTouch(0).phase == TouchPhase.Ended)
+            else if (Input.GetTouch(0).phase == TouchPhase.Ended || Input.GetTouch(0).phase == TouchPhase.Canceled)
             {
                 teached = false;
 

@@ -42,7 +42,7 @@ public class UIMainGamePanel : MonoBehaviour
 	{
 		instance = this;
 	}
-	void OnEnabled()
+	void OnEnable()
 	{
 		foreach(GameObject go in readyAnis)
 		{

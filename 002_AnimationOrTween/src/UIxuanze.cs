@@ -360,7 +360,7 @@ public partial class UIxuanze : MonoBehaviour {
                     teached = true;
                   
                 }
-                else if (Input.GetTouch(0).phase == TouchPhase.Ended)
+                else if (Input.GetTouch(0).phase == TouchPhase.Ended || Input.GetTouch(0).phase == TouchPhase.Canceled)
                 {
                     teached = false;
                 }
@@ -369,8 +369,7 @@ public partial class UIxuanze : MonoBehaviour {
 
             if (teached)
             {
-                // GetTouch(0) is read here even when touchCount is 0, whenever the flag is still
-                // set from an earlier frame.
+                // The flag is cleared when the touch ends or is cancelled, so touch 0 is there.
                 if (Input.GetTouch(0).position.x - oldLocal.x > 100)
                 {
                     oldLocal.x = Input.GetTouch(0).position.x;

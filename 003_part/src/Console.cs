@@ -20,8 +20,8 @@ public class Console : UnityEngine.MonoBehaviour
         double fps;
         fps = 0.0;
         timeleft -= UnityEngine.Time.deltaTime;
-        // Scales by timeScale, so a paused game (timeScale 0) reports 0 fps.
-        accum += UnityEngine.Time.timeScale / UnityEngine.Time.deltaTime;
+        // Scales by timeScale, so a paused frame (timeScale 0, so no deltaTime) counts as 0 fps.
+        accum += UnityEngine.Time.deltaTime > 0 ? UnityEngine.Time.timeScale / UnityEngine.Time.deltaTime : 0;
         frames += 1;
         if (timeleft <= 0)
         {
