@@ -30,19 +30,19 @@ public class EnemyPZ : MonoBehaviour
     /// <summary>
     /// A rival that touches another rival stops, then respawns 2 seconds later.
     /// </summary>
-    void OnTriggerEnter(Collider oher)
+    void OnTriggerEnter(Collider other)
     {
-        if (oher.tag == "Enemy")
+        if (other.tag == "Enemy")
         {
-            StartCoroutine("dengdai2", oher.gameObject);
+            StartCoroutine("dengdai2", other.gameObject);
         }
     }
-    public IEnumerator dengdai2(GameObject oher)
+    public IEnumerator dengdai2(GameObject other)
     {
         // Setting the speed to zero stops this rival's Translate in Update; the other car's zero
         // translate moves nothing.
         _tiaozheng.zishenSd = 0;
-        oher.transform.Translate(new Vector3(0, 0, 0));
+        other.transform.Translate(new Vector3(0, 0, 0));
         yield return new WaitForSeconds(2);
         EnemyManager.ResetEnemy(this.gameObject);
     }

@@ -73,33 +73,33 @@ public class UICarSelect : MonoBehaviour
         changeCar(true);
 
     }
-    private void changeCar(bool formRight)
+    private void changeCar(bool fromRight)
     {
 
        
 
         if (curSelect != null)
         {
-            Vector3 hideLeftPos;
+            Vector3 hidePos;
             // Going forward, the outgoing car leaves 30 units left of showPosition; going back, it
             // leaves 30 units right.
-            if (formRight)
+            if (fromRight)
             {
-                hideLeftPos = new Vector3(showPosition.x - 30f, showPosition.y, showPosition.z);
+                hidePos = new Vector3(showPosition.x - 30f, showPosition.y, showPosition.z);
             }
             else
             {
-                hideLeftPos = new Vector3(showPosition.x + 30f, showPosition.y, showPosition.z);
+                hidePos = new Vector3(showPosition.x + 30f, showPosition.y, showPosition.z);
                 
             }
-            iTween.MoveTo(curSelect.gameObject, hideLeftPos, 1f);
+            iTween.MoveTo(curSelect.gameObject, hidePos, 1f);
         }
 
         curSelect = cars[curIndex];
 
         // Going forward, the incoming car enters from normalPosition on the right; going back, it
         // enters from 30 units left of showPosition.
-        if (formRight)
+        if (fromRight)
         {
             curSelect.position = normalPosition;
         }
@@ -263,12 +263,12 @@ shuxingpeizhi();
 
         // A missing key counts as locked. A locked car shows coins, price, lock and buy; an
         // unlocked car blanks the labels and shows play.
-        bool isped1 = PlayerPrefs.GetInt("chejiesuo" + (curIndex + 1), 0) == 1;
-        coinLabel.text = isped1 ? "" : "" + PlayerPrefs.GetInt("PlayerCoin") + "";
-        priceLabel.text = isped1 ? "" : "" + carPrices[curIndex] + "";
-        lockSp.SetActiveRecursively(isped1 == false);
-        buyButton.SetActiveRecursively(!isped1);
-        playButton.SetActiveRecursively(isped1);
+        bool isUnlocked = PlayerPrefs.GetInt("chejiesuo" + (curIndex + 1), 0) == 1;
+        coinLabel.text = isUnlocked ? "" : "" + PlayerPrefs.GetInt("PlayerCoin") + "";
+        priceLabel.text = isUnlocked ? "" : "" + carPrices[curIndex] + "";
+        lockSp.SetActiveRecursively(isUnlocked == false);
+        buyButton.SetActiveRecursively(!isUnlocked);
+        playButton.SetActiveRecursively(isUnlocked);
     }
 
     public void GetFreeCoin()

@@ -130,13 +130,13 @@ public partial class UIxuanze : MonoBehaviour {
 		changeCar(true);
 	}
 
-	private void changeCar(bool formRight)
+	private void changeCar(bool fromRight)
     {
 		if(curSelect != null)
         {
 			//将当前角色移出场景
 			Vector3 playerPosition;
-			if(formRight)
+			if(fromRight)
             {
 				// The old car leaves 30 units left of the show spot when the step is to the right,
 				// and 30 right when it is to the left.
@@ -151,7 +151,7 @@ public partial class UIxuanze : MonoBehaviour {
 
 		//将选中的角色显示出来
 		curSelect = cars[curIndex];
-		if(formRight)
+		if(fromRight)
         {
 			curSelect.position = normalPosition;
 		}

@@ -87,26 +87,26 @@ public class dxManager : MonoBehaviour
     {
         if (Id == 1)
         {
-            Vector3 vecs22 = new Vector3(24.77574f, 23.38288f, chushi.z);
-            Quaternion qua23 = Quaternion.Euler(0, 180, 0);
-            jiequSCW = (GameObject)Instantiate(dx[0], vecs22, qua23);
+            Vector3 weizhi = new Vector3(24.77574f, 23.38288f, chushi.z);
+            Quaternion xuanzhuan = Quaternion.Euler(0, 180, 0);
+            jiequSCW = (GameObject)Instantiate(dx[0], weizhi, xuanzhuan);
         }
         else if (Id == 2)
         {
-            Vector3 vecs22 = new Vector3(-1.8f, 33.8f, chushi.z - 9);
-            Quaternion qua23 = Quaternion.Euler(270, 180, 0);
-            jiequSCW = (GameObject)Instantiate(dx[1], vecs22, qua23);
+            Vector3 weizhi = new Vector3(-1.8f, 33.8f, chushi.z - 9);
+            Quaternion xuanzhuan = Quaternion.Euler(270, 180, 0);
+            jiequSCW = (GameObject)Instantiate(dx[1], weizhi, xuanzhuan);
         }
         else if (Id == 3)
         {
-            Vector3 vecs22 = new Vector3(-0.8f, 10, chushi.z - 9);
-            jiequSCW = (GameObject)Instantiate(dx[2], vecs22, qua);
+            Vector3 weizhi = new Vector3(-0.8f, 10, chushi.z - 9);
+            jiequSCW = (GameObject)Instantiate(dx[2], weizhi, qua);
         }
         else if (Id == 4)
         {
-            Vector3 vecs22 = new Vector3(-1.1f, 12.9f, chushi.z - 9);
-            Quaternion qua23 = Quaternion.Euler(0, 180, 0);
-            jiequSCW = (GameObject)Instantiate(dx[3], vecs22,qua23);
+            Vector3 weizhi = new Vector3(-1.1f, 12.9f, chushi.z - 9);
+            Quaternion xuanzhuan = Quaternion.Euler(0, 180, 0);
+            jiequSCW = (GameObject)Instantiate(dx[3], weizhi,xuanzhuan);
         }
         return jiequSCW;
 
@@ -232,26 +232,26 @@ public class dxManager : MonoBehaviour
         {
             // The heights differ from LJhuoquId for types 1 and 4 (22.8 and 13.3 instead of
             // 23.38288 and 12.9).
-            Vector3 vecs22 = new Vector3(24.77574f, 22.8f, chushi.z);
-            Quaternion qua23 = Quaternion.Euler(0, 180, 0);
-            jiequSCW = (GameObject)Instantiate(dx1[0], vecs22, qua23);
+            Vector3 weizhi = new Vector3(24.77574f, 22.8f, chushi.z);
+            Quaternion xuanzhuan = Quaternion.Euler(0, 180, 0);
+            jiequSCW = (GameObject)Instantiate(dx1[0], weizhi, xuanzhuan);
         }
         else if (Id == 2)
         {
-            Vector3 vecs22 = new Vector3(-1.8f, 33.8f, chushi.z - 9);
-            Quaternion qua23 = Quaternion.Euler(270, 180, 0);
-            jiequSCW = (GameObject)Instantiate(dx1[1], vecs22, qua23);
+            Vector3 weizhi = new Vector3(-1.8f, 33.8f, chushi.z - 9);
+            Quaternion xuanzhuan = Quaternion.Euler(270, 180, 0);
+            jiequSCW = (GameObject)Instantiate(dx1[1], weizhi, xuanzhuan);
         }
         else if (Id == 3)
         {
-            Vector3 vecs22 = new Vector3(-0.8f, 10, chushi.z - 9);
-            jiequSCW = (GameObject)Instantiate(dx1[2], vecs22, qua);
+            Vector3 weizhi = new Vector3(-0.8f, 10, chushi.z - 9);
+            jiequSCW = (GameObject)Instantiate(dx1[2], weizhi, qua);
         }
         else if (Id == 4)
         {
-            Vector3 vecs22 = new Vector3(-1.1f, 13.3f, chushi.z - 9);
-            Quaternion qua23 = Quaternion.Euler(0, 180, 0);
-            jiequSCW = (GameObject)Instantiate(dx1[3], vecs22, qua23);
+            Vector3 weizhi = new Vector3(-1.1f, 13.3f, chushi.z - 9);
+            Quaternion xuanzhuan = Quaternion.Euler(0, 180, 0);
+            jiequSCW = (GameObject)Instantiate(dx1[3], weizhi, xuanzhuan);
         }
         return jiequSCW;
     }

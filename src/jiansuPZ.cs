@@ -11,9 +11,9 @@ public class jiansuPZ : MonoBehaviour
 
     }
 
-    void OnTriggerEnter(Collider oher)
+    void OnTriggerEnter(Collider other)
     {
-        if (oher.tag == "Player")
+        if (other.tag == "Player")
         {
             // Taking this pickup cancels any active boost.
             if (jiasuPZ.jiasuBool==true)

@@ -9,9 +9,9 @@ public class jiasuPZ : MonoBehaviour {               //加速道具的脚本
     public static float jiasushijian;                 //加速倒计时计数器
     public static bool  jiasuBool = false;        //加速是否开启
     public GameObject chazhaodao1;                
-    void OnTriggerEnter(Collider oher)
+    void OnTriggerEnter(Collider other)
     {
-        if(oher.tag=="Player")                    //是否碰撞到玩家
+        if(other.tag=="Player")                    //是否碰撞到玩家
         {
             // Speed and slow-down are kept exclusive: taking speed clears an active slow-down.
             if (jiansuPZ.jiansu)

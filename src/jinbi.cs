@@ -23,9 +23,9 @@ public class jinbi : MonoBehaviour {
     /// Collecting only hides the coin; it is reshown when it is later recycled after falling
     /// behind.
     /// </summary>
-    private void OnTriggerEnter(Collider oher)
+    private void OnTriggerEnter(Collider other)
     {
-        if (oher.tag == "Player")
+        if (other.tag == "Player")
         {
             gameObject.GetComponent<MeshRenderer>().enabled = false;//关闭网格渲染器
             gameObject.GetComponent<BoxCollider>().enabled = false;//关闭碰撞盒

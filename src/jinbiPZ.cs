@@ -16,9 +16,9 @@ public class jinbiPZ : MonoBehaviour {
     {
         xitiewu = GameObject.Find("xitie");
     }
-    void OnTriggerEnter(Collider oher)               //金币一吃到触发器就会播放一些效果 
+    void OnTriggerEnter(Collider other)               //金币一吃到触发器就会播放一些效果 
     {
-        if (oher.tag == "Player")
+        if (other.tag == "Player")
         {
 
             // The object is deactivated first, which also stops its Update and the magnet pull on

@@ -18,9 +18,9 @@ public class nengliangdaoju : MonoBehaviour {
      {
         juliweizhiduoshao();
 	}
-     void OnTriggerEnter(Collider oher)
+     void OnTriggerEnter(Collider other)
      {
-         if (oher.tag == "Player")
+         if (other.tag == "Player")
          {
              // Only the first child's renderer is hidden; nenglibenshe must be assigned in the
              // inspector.

@@ -134,14 +134,14 @@ public class playerPZ : MonoBehaviour
             BGM.volume = 0f;
         }
 	}
-    void OnTriggerEnter(Collider oher)
+    void OnTriggerEnter(Collider other)
     {
         // When the control script reports invincible, an enemy hit scores and flings the car
         // instead of costing a life.
         if (!playerkongzhiqi.Playerkongzhiqi.invincible)                         // 碰撞到不是按住后的状态会调用以下的脚本
         {
             #region 碰撞到路面上的敌车 
-            if (oher.tag == "Enemy")                                                   //在这里再说明一下所有在路面上走的车的tag都不一样 以敌人track0开始运算
+            if (other.tag == "Enemy")                                                   //在这里再说明一下所有在路面上走的车的tag都不一样 以敌人track0开始运算
             {                                                                          //这个是玩家没无敌碰到敌车调用的脚本
                 GameObject boomEffect = Instantiate(BoomEffect) as GameObject;
                 boomEffect.transform.parent = this.gameObject.transform;
@@ -153,7 +153,7 @@ public class playerPZ : MonoBehaviour
                     destroySnd.Play();
                 }
                 // The enemy is recycled at once so it cannot trigger again on the next frame.
-                EnemyManager.ResetEnemy(oher.gameObject);                              //调用编程生成车的那个脚本
+                EnemyManager.ResetEnemy(other.gameObject);                              //调用编程生成车的那个脚本
                 _playerl3.animation["bianxing1"].time = 0;                              //变形动作
                 // Playing from time 0 at speed -1 runs the transform animation backwards.
                 _playerl3.animation["bianxing1"].speed = -1;
@@ -182,9 +182,9 @@ public class playerPZ : MonoBehaviour
                     PlayerPrefs.SetInt("julishuzi",a);                                         
                     // The previous run's time is read before being overwritten, so it can be shown
                     // next to the new one.
-                    int gg = PlayerPrefs.GetInt("timeshijian");                           //用来显示时间和上一次的时间比较
+                    int shangcishijian = PlayerPrefs.GetInt("timeshijian");                           //用来显示时间和上一次的时间比较
                     PlayerPrefs.SetInt("timeshijian",playTime);
-                    PlayerPrefs.SetInt("shijian1", gg);
+                    PlayerPrefs.SetInt("shijian1", shangcishijian);
                     PlayerPrefs.SetInt("jianbishu1", jiajinbi);
                     StartCoroutine("lingxue");
                     PlayerPrefs.SetString("zihouchengjie", PlayerPrefs.GetString("zishen"));
@@ -194,17 +194,17 @@ public class playerPZ : MonoBehaviour
            
         }
         #region  状态为无敌时碰撞到敌车的脚本
-        else if(oher.tag == "Enemy")
+        else if(other.tag == "Enemy")
         {
             // Each enemy hit while invincible adds 100 points and shows a pop-up with the value 1.
             colliderScore += 100;
             mainGameUI.SendMessage("showCoinTips", 1);                              //这块是显示碰撞敌车的时候的飘字动画 
 
-            StartCoroutine("dichexuanzhuan", oher.gameObject);                       //无敌时碰到敌车的车旋转的烂脚本
+            StartCoroutine("dichexuanzhuan", other.gameObject);                       //无敌时碰到敌车的车旋转的烂脚本
         }
         #endregion
         #region 能量
-        if (oher.tag == "nengliang")                                                 // 碰到能量石调用的脚本
+        if (other.tag == "nengliang")                                                 // 碰到能量石调用的脚本
         {
             if (!isMute)
             {
@@ -232,7 +232,7 @@ public class playerPZ : MonoBehaviour
         }
         #endregion
         #region 获取金币
-        if(oher.tag == "qian")                                                         //检测玩家身上的碰撞金币数量
+        if(other.tag == "qian")                                                         //检测玩家身上的碰撞金币数量
         {
             if (!isMute)
             {
@@ -291,7 +291,7 @@ public class playerPZ : MonoBehaviour
         BGM.Play();
     }
 
-    public IEnumerator dichexuanzhuan(GameObject oher)                                              //这个无敌状态碰到敌车调用的脚本
+    public IEnumerator dichexuanzhuan(GameObject other)                                              //这个无敌状态碰到敌车调用的脚本
     {
         if (!isMute)
         {
@@ -300,12 +300,12 @@ public class playerPZ : MonoBehaviour
         }
 
         GameObject boomEffect = Instantiate(BoomEffect) as GameObject;
-        boomEffect.transform.parent = oher.transform;
+        boomEffect.transform.parent = other.transform;
         boomEffect.transform.localPosition = new Vector3(0, 0, -7.5f);
 
 
         int zuoyouPD = 1;                                                                   //判断车旋转的方向
-        if (oher.transform.position.x > transform.position.x)
+        if (other.transform.position.x > transform.position.x)
         {
             zuoyouPD = 1;
         }
@@ -319,24 +319,24 @@ public class playerPZ : MonoBehaviour
         {
             // A 0.001 s wait means each step runs on the next frame.
             yield return new WaitForSeconds(0.001f);
-            oher.transform.Rotate(new Vector3(0, 0, 8));                                    //让车进行旋转
-            float oher_x = transform.position.x + i * zuoyouPD;
-            float oher_y = oher.transform.position.y;
-            float oher_z = transform.position.z + 20;
-            oher.transform.position = new Vector3(oher_x, oher_y, oher_z);       
+            other.transform.Rotate(new Vector3(0, 0, 8));                                    //让车进行旋转
+            float other_x = transform.position.x + i * zuoyouPD;
+            float other_y = other.transform.position.y;
+            float other_z = transform.position.z + 20;
+            other.transform.position = new Vector3(other_x, other_y, other_z);       
         }
         yield return new WaitForSeconds(0.001f);
 
-        EnemyManager.ResetEnemy(oher);                                                      //最后调用重置车的脚本重置完了无敌状态还是要调用停顿脚本的
+        EnemyManager.ResetEnemy(other);                                                      //最后调用重置车的脚本重置完了无敌状态还是要调用停顿脚本的
     }
     public IEnumerator lingxue()                                                                  //用于玩家没生命重置游戏用的
     {
         // Enemies are stopped first and only recycled after the 1 second wait, so the crash scene
         // holds still.
-        GameObject[] gameoa = GameObject.FindGameObjectsWithTag("Enemy");
-        foreach (GameObject oher in gameoa)
+        GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
+        foreach (GameObject other in enemies)
         {
-            oher.GetComponent<EnemyMove>().zishenSd = 0;
+            other.GetComponent<EnemyMove>().zishenSd = 0;
         }
         zisheshuzhibool = true;
         playerkongzhiqi.Playerkongzhiqi.ban = true;                            //点击屏幕位置检测
@@ -353,9 +353,9 @@ public class playerPZ : MonoBehaviour
         // The life is taken only after the wait.
         shengmingzhi--;
         playerkongzhiqi.Playerkongzhiqi.kongzhiban = false;
-        foreach (GameObject oher in gameoa)
+        foreach (GameObject other in enemies)
         {
-            EnemyManager.ResetEnemy(oher);
+            EnemyManager.ResetEnemy(other);
         }
         // Only the first of the three game-over panels is shown.
         overUI[0].SetActiveRecursively(true);                                 //开启下面三个UI界面
@@ -369,14 +369,14 @@ public class playerPZ : MonoBehaviour
     {
         // Every enemy is stopped and recycled at once, clearing the road before control is given
         // back.
-        GameObject[] gameoa = GameObject.FindGameObjectsWithTag("Enemy");       //获取所有敌人的tag快速移除敌车用的
-        foreach (GameObject oher in gameoa)
+        GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");       //获取所有敌人的tag快速移除敌车用的
+        foreach (GameObject other in enemies)
         {
-            oher.GetComponent<EnemyMove>().zishenSd = 0;
+            other.GetComponent<EnemyMove>().zishenSd = 0;
         }
-        foreach (GameObject oher in gameoa)                                     //移除所有触碰到的敌车
+        foreach (GameObject other in enemies)                                     //移除所有触碰到的敌车
         {
-            EnemyManager.ResetEnemy(oher);
+            EnemyManager.ResetEnemy(other);
         }
         playerkongzhiqi.Playerkongzhiqi.kongzhiban = false;
         playerkongzhiqi.Playerkongzhiqi.PlayerDeadOnce();
@@ -401,10 +401,10 @@ public class playerPZ : MonoBehaviour
         shengmingzhi--;
         yield return new WaitForSeconds(1f);
         UIcongzhi.SetActiveRecursively(true);
-        GameObject[] gameoa = GameObject.FindGameObjectsWithTag("Enemy");
-        foreach (GameObject oher in gameoa)
+        GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
+        foreach (GameObject other in enemies)
         {
-            EnemyManager.ResetEnemy(oher);
+            EnemyManager.ResetEnemy(other);
         }
         Move.kaidaiding = false;
         _playerl2.transform.rotation = Quaternion.Euler(0, 0, 0);
@@ -446,24 +446,24 @@ public class playerPZ : MonoBehaviour
         int a = int.Parse(PlayerPrefs.GetString("paihangdiyi", "0"));
         int b = int.Parse(PlayerPrefs.GetString("paihangdier", "0"));
         int c = int.Parse(PlayerPrefs.GetString("paihangdisan", "0"));
-        int gg = int.Parse(PlayerPrefs.GetString("zishen", "0"));
+        int zishen = int.Parse(PlayerPrefs.GetString("zishen", "0"));
         listint.Clear();
         listint.Add(a);
         listint.Add(b);
         listint.Add(c);
         // Inserting shifts the lower entries down, so only the first three are written back; equal
         // scores do not move in.
-        if(listint[0]<gg)
+        if(listint[0]<zishen)
         {
-            listint.Insert(0,gg);
+            listint.Insert(0,zishen);
         }
-        else if(listint[1]<gg)
+        else if(listint[1]<zishen)
         {
-            listint.Insert(1, gg);
+            listint.Insert(1, zishen);
         }
-        else if (listint[2]<gg)
+        else if (listint[2]<zishen)
         {
-            listint.Insert(2, gg);
+            listint.Insert(2, zishen);
         }
         PlayerPrefs.SetString("paihangdiyi", ""+listint[0]);
         PlayerPrefs.SetString("paihangdier", ""+listint[1]);

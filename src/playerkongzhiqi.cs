@@ -246,9 +246,9 @@ public class playerkongzhiqi : MonoBehaviour
 			if (curTouchState == 1) {
 					if(kongzhiban==true)
 					{
-					AnimationState momo = _transform1.animation["bianxing1"];
-					momo.speed = 2;
-					momo.time = 0;
+					AnimationState anim = _transform1.animation["bianxing1"];
+					anim.speed = 2;
+					anim.time = 0;
 						camY = 0;
 						camZ = 0;
 					houlabool = false;
@@ -299,16 +299,16 @@ public class playerkongzhiqi : MonoBehaviour
 								xulishiPD();
 					
 				}else{
-					AnimationState momo1 = _transform1.animation["bianxing1"];
-					if(momo1.time >= momo1.length)
+					AnimationState anim = _transform1.animation["bianxing1"];
+					if(anim.time >= anim.length)
 					{
-						momo1.time = momo1.length;
-					}else if(momo1.time < momo1.length)
+						anim.time = anim.length;
+					}else if(anim.time < anim.length)
 					{
-						momo1.time = momo1.time;
+						anim.time = anim.time;
 					}
 					SXJlajinbool = false;
-					momo1.speed = -2;
+					anim.speed = -2;
 					SXJTJweimanbool = 1;
 						_transform1.animation.Play("bianxing1");
 				}

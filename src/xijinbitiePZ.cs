@@ -3,8 +3,8 @@ using UnityEngine;
 public class xijinbitiePZ : MonoBehaviour {
 	public static bool xijinbiBool = false;
 	
-	void OnTriggerEnter(Collider oher){
-		if(oher.tag=="Player"){
+	void OnTriggerEnter(Collider other){
+		if(other.tag=="Player"){
 			xijinbiBool = true;
 			// Collider and renderer are turned off, not the object, so it can be re-enabled later.
 			gameObject.GetComponent<BoxCollider>().enabled = false;
