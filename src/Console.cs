@@ -17,8 +17,7 @@ public class Console : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual double printFrame()
     {
-        double fps;
-        fps = 0.0;
+        double fps = 0.0;
         timeleft -= UnityEngine.Time.deltaTime;
         // Scales by timeScale, so a paused frame (timeScale 0, so no deltaTime) counts as 0 fps.
         accum += UnityEngine.Time.deltaTime > 0 ? UnityEngine.Time.timeScale / UnityEngine.Time.deltaTime : 0;
@@ -30,8 +29,7 @@ public class Console : UnityEngine.MonoBehaviour
             // resets.
             if (UnityEngine.GameObject.Find("Debug"))
             {
-                UnityEngine.GameObject.Find("Debug").guiText.text =
-                     Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, fps.ToString("f2"));
+                UnityEngine.GameObject.Find("Debug").guiText.text = fps.ToString("f2");
             }
             timeleft = 0.5f;
             accum = 0;

@@ -17,8 +17,7 @@ public class EnemyManager : MonoBehaviour
         // Object i is named "che" + (i + 15), so index 0 maps to che15 and index 5 to che20.
         for (int i = 0; i < 6; i++)
         {
-            int r = i + 15;
-            EnemyArr[i] = GameObject.Find("che" + r);
+            EnemyArr[i] = GameObject.Find("che" + (i + 15));
         }
         // Runs after the array is filled, because EnemyRect reads every slot.
         EnemyRect();
@@ -71,21 +70,21 @@ public class EnemyManager : MonoBehaviour
         {
             // The 400 plus Random.Range(1000, 1500) gives an offset ahead of the player of 1400 to
             // 1899.
-            Eny.transform.position = new Vector3(0, enydebianzhi, 400 + Player.position.z + (Random.Range(1000, 1500)));
+            Eny.transform.position = new Vector3(0, enydebianzhi, 400 + Player.position.z + Random.Range(1000, 1500));
 
 
         }
         else if (ran == 1)
         {
-            Eny.transform.position = new Vector3(12, enydebianzhi, 400 + Player.position.z + (Random.Range(1000, 1500)));
+            Eny.transform.position = new Vector3(12, enydebianzhi, 400 + Player.position.z + Random.Range(1000, 1500));
 
         }
         else if (ran == 2)
         {
-            Eny.transform.position = new Vector3(-12, enydebianzhi, 400 + Player.position.z + (Random.Range(1000, 1500)));
+            Eny.transform.position = new Vector3(-12, enydebianzhi, 400 + Player.position.z + Random.Range(1000, 1500));
         }
         Eny.GetComponent<EnemyMove>().zishenSd = Random.Range(90, 120);
-        Eny.transform.rotation = Quaternion.Euler(0, 0, 0);
+        Eny.transform.rotation = Quaternion.identity;
         // The x difference would have to be both below -10 and above 10, which no value can be, so
         // the recursive call below is never reached.
         for (int j = 0; j < 6; j++)

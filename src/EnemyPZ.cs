@@ -42,7 +42,7 @@ public class EnemyPZ : MonoBehaviour
         // Setting the speed to zero stops this rival's Translate in Update; the other car's zero
         // translate moves nothing.
         _tiaozheng.zishenSd = 0;
-        other.transform.Translate(new Vector3(0, 0, 0));
+        other.transform.Translate(Vector3.zero);
         yield return new WaitForSeconds(2);
         EnemyManager.ResetEnemy(this.gameObject);
     }

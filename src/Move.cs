@@ -25,7 +25,7 @@ public class Move : MonoBehaviour
     void Start()
     {
         Play_1 = GameObject.Find("player");
-        transform.position = new Vector3(0,0,0);
+        transform.position = Vector3.zero;
     }
 
     private bool isStart = false;
@@ -61,19 +61,18 @@ public class Move : MonoBehaviour
         // starts.
         if (kaidaiding == false)
         {
-            float Play_1_weizhi = Play_1.transform.position.z;
             playerPZ.PlayerPZ.timetingfu1 = false;
             playerkongzhiqi.kaishibool = true;
-            Play_1.GetComponent<Animation>().animation.Play();
+            Play_1.animation.Play();
             shijian += Time.deltaTime;
             if (shijian >= 4)
             {
-                gameObject.GetComponent<Animation>().animation.Stop();
+                gameObject.animation.Stop();
                 shijian = 0;
                 playerkongzhiqi.kaishibool = true;
                 kaidaiding = true;
                 isStart = true;
-                transform.rotation = Quaternion.Euler(0, 0, 0);
+                transform.rotation = Quaternion.identity;
                 
             }
             else

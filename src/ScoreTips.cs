@@ -9,7 +9,7 @@ public class ScoreTips : UnityEngine.MonoBehaviour
 
     public virtual System.Collections.IEnumerator Start()
     {
-        this.gameObject.transform.localScale = new UnityEngine.Vector3(1.0f, 1.0f, 1.0f);
+        this.gameObject.transform.localScale = UnityEngine.Vector3.one;
         // Both tweens run together for 0.3 seconds, rising 10 units while growing to 60 scale.
         iTweenJS.moveTo(this.gameObject, new Boo.Lang.Hash{{ "y", this.gameObject.transform.localPosition.y + 10 },{ "time", 0.3f },{ "isLocal", true }});
         iTweenJS.scaleTo(this.gameObject, new Boo.Lang.Hash{{ "x", 60 },{ "y", 60 },{ "time", 0.3f },{ "isLocal", true }});

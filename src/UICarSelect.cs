@@ -264,8 +264,8 @@ shuxingpeizhi();
         // A missing key counts as locked. A locked car shows coins, price, lock and buy; an
         // unlocked car blanks the labels and shows play.
         bool isUnlocked = PlayerPrefs.GetInt("chejiesuo" + (curIndex + 1), 0) == 1;
-        coinLabel.text = isUnlocked ? "" : "" + PlayerPrefs.GetInt("PlayerCoin") + "";
-        priceLabel.text = isUnlocked ? "" : "" + carPrices[curIndex] + "";
+        coinLabel.text = isUnlocked ? "" : "" + PlayerPrefs.GetInt("PlayerCoin");
+        priceLabel.text = isUnlocked ? "" : "" + carPrices[curIndex];
         lockSp.SetActiveRecursively(isUnlocked == false);
         buyButton.SetActiveRecursively(!isUnlocked);
         playButton.SetActiveRecursively(isUnlocked);

@@ -164,8 +164,7 @@ public class UIMainGamePanel : MonoBehaviour
     {
 
         // The score is the player's z position floored, so 123.9 gives 123.
-        float jingshuzu = playk.transform.position.z;
-        jifenint = Mathf.FloorToInt(jingshuzu);
+        jifenint = Mathf.FloorToInt(playk.transform.position.z);
         playerPZ.PlayerPZ.playScore = jifenint;
     }
 

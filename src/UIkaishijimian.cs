@@ -50,7 +50,7 @@ public class UIkaishijimian : MonoBehaviour {
     public void uiplay() //开始游戏
     {
 
-        changjing.audio.Stop();
+        changjing.Stop();
         Application.LoadLevel("xuanzeScene");
     }
     public void uituichu()

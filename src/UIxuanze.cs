@@ -74,7 +74,7 @@ public partial class UIxuanze : MonoBehaviour {
     public void xuchekaishiGo()
     {
         
-        gamchanjin.audio.Stop();
+        gamchanjin.Stop();
       
         // Index and stats are saved before the scene load, because the race scene reads them from
         // prefs.
@@ -290,9 +290,7 @@ public partial class UIxuanze : MonoBehaviour {
         {
             if (PlayerPrefs.GetInt("jianbishu") >= 30)
             {
-                int huobo = PlayerPrefs.GetInt("jianbishu");
-                huobo = huobo - 30;
-                PlayerPrefs.SetInt("jianbishu", huobo);
+                PlayerPrefs.SetInt("jianbishu", PlayerPrefs.GetInt("jianbishu") - 30);
                 PlayerPrefs.SetInt("chejiesuo2", 1);
 
             }
@@ -301,9 +299,7 @@ public partial class UIxuanze : MonoBehaviour {
         {
             if (PlayerPrefs.GetInt("jianbishu") >= 20)
             {
-                int huobo = PlayerPrefs.GetInt("jianbishu");
-                huobo = huobo - 20;
-                PlayerPrefs.SetInt("jianbishu", huobo);
+                PlayerPrefs.SetInt("jianbishu", PlayerPrefs.GetInt("jianbishu") - 20);
                 PlayerPrefs.SetInt("chejiesuo3", 1);
             }
         }

@@ -91,7 +91,7 @@ public class playerPZ : MonoBehaviour
         PlayerPZ = this;                                //用来集火的监听不用管
         Move.kaidaiding = false;                        //让主角可以运动的状态 关闭UI走这一句 同时开启的条件在playerkongzhiqi.Playerkongzhiqi.chongzhiban添加的部分
         // Absent key defaults to 1, so a fresh install counts as the first play.
-        isFirstPlay = PlayerPrefs.GetInt("isFirstPlay", 1) == 1 ? true : false;
+        isFirstPlay = PlayerPrefs.GetInt("isFirstPlay", 1) == 1;
 	}
 	
     void Start()
@@ -177,9 +177,7 @@ public class playerPZ : MonoBehaviour
                     PlayerPrefs.SetInt("PlayerCoin", PlayerPrefs.GetInt("PlayerCoin") + jiajinbi);
                     PlayerPrefs.SetString("zishen", ""+playScore);
                     save();
-                    float aa = _playerl2.transform.position.z;                                //用来显示玩家和上一次积分的比较
-                    int a = Mathf.FloorToInt(aa);
-                    PlayerPrefs.SetInt("julishuzi",a);                                         
+                    PlayerPrefs.SetInt("julishuzi", Mathf.FloorToInt(_playerl2.transform.position.z)); //用来显示玩家和上一次积分的比较
                     // The previous run's time is read before being overwritten, so it can be shown
                     // next to the new one.
                     int shangcishijian = PlayerPrefs.GetInt("timeshijian");                           //用来显示时间和上一次的时间比较
@@ -362,7 +360,7 @@ public class playerPZ : MonoBehaviour
         overUI[1].SetActiveRecursively(false);
         overUI[2].SetActiveRecursively(false);
         overUIzhuangtai = true;                                               //这个是键盘禁用标志 关闭UI之后才是true
-        _playerl2.transform.rotation = Quaternion.Euler(0,0,0);               //这个是平板玩家的方向非正可角度出现的问题
+        _playerl2.transform.rotation = Quaternion.identity;               //这个是平板玩家的方向非正可角度出现的问题
 
     }
     public IEnumerator PZHTZshijian()                                                  //强化护盾碰撞到敌车停顿会调用的脚本
@@ -390,7 +388,7 @@ public class playerPZ : MonoBehaviour
         // The life is taken after the pause, then the car is recentred in the middle lane and the
         // coin row is put back.
         shengmingzhi--;
-        _playerl2.transform.rotation = Quaternion.Euler(0, 0, 0);
+        _playerl2.transform.rotation = Quaternion.identity;
         Camera.mainCamera.transform.rotation = _playerl2.transform.rotation;
         jinbishengcheng.jinbirect();
         _playerl2.transform.position = new Vector3(0, _playerl2.transform.position.y, _playerl2.transform.position.z);
@@ -407,7 +405,7 @@ public class playerPZ : MonoBehaviour
             EnemyManager.ResetEnemy(other);
         }
         Move.kaidaiding = false;
-        _playerl2.transform.rotation = Quaternion.Euler(0, 0, 0);
+        _playerl2.transform.rotation = Quaternion.identity;
     }
     /// <summary>
     /// Full reset for a new run: the road, enemies, items and coins are rebuilt, and lives come
@@ -418,7 +416,7 @@ public class playerPZ : MonoBehaviour
         playerkongzhiqi.Playerkongzhiqi.ban = false;
         _playerl3.animation.Stop("bianxing1");
         jinbishengcheng.jinbirect();
-        _playerl2.transform.position = new Vector3(0, 0, 0);
+        _playerl2.transform.position = Vector3.zero;
         dxManager.shengchenglu1();
         EnemyManager.EnemyRect();
         daojuManager.chushi(daojuManager.daoju[1]);

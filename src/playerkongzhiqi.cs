@@ -476,9 +476,9 @@ public class playerkongzhiqi : MonoBehaviour
 		if(kongzhiban==true){
 				float xzz = steer * Time.deltaTime * 120;								//定义xzz等于导转系数*时间*120
 				if( xzz >= 0){																	//如果xzz大于等于0
-					transform.transform.position = Vector3.Lerp ( transform.transform.position , new Vector3( transform.transform.position.x  - xzz , 0, transform.transform.position.z ) , poxSpeed * Time.deltaTime );			//重新设置汽车坐标位置
+					transform.position = Vector3.Lerp ( transform.position , new Vector3( transform.position.x  - xzz , 0, transform.position.z ) , poxSpeed * Time.deltaTime );			//重新设置汽车坐标位置
 				}else if(xzz < 0){																//如果xzz小于0
-					transform.transform.position = Vector3.Lerp ( transform.transform.position , new Vector3( transform.transform.position.x - xzz , 0, transform.transform.position.z ) , poxSpeed * Time.deltaTime );			//重新设置汽车坐标位置
+					transform.position = Vector3.Lerp ( transform.position , new Vector3( transform.position.x - xzz , 0, transform.position.z ) , poxSpeed * Time.deltaTime );			//重新设置汽车坐标位置
 				}	
 		}
 	}
@@ -486,10 +486,10 @@ public class playerkongzhiqi : MonoBehaviour
 	//控制汽车不出看区域
 	public void panduanjiaoseche(){
 		// Keeps the car inside x from -20 to 20 and leaves y and z unchanged.
-		if(transform.transform.position.x>20f){//x的正越界之后x不再增大保持y和z不变
-			transform.transform.position = new Vector3(20f,transform.transform.position.y,transform.transform.position.z);
-		}else if(transform.transform.position.x<-20f){//x的负越界之后x不再增大保持y和z不变
-			transform.transform.position = new Vector3(-20f,transform.transform.position.y,transform.transform.position.z);
+		if(transform.position.x>20f){//x的正越界之后x不再增大保持y和z不变
+			transform.position = new Vector3(20f,transform.position.y,transform.position.z);
+		}else if(transform.position.x<-20f){//x的负越界之后x不再增大保持y和z不变
+			transform.position = new Vector3(-20f,transform.position.y,transform.position.z);
 		}
 	}
 

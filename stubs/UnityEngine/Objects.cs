@@ -96,7 +96,6 @@ namespace UnityEngine
 
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
         public Animation animation { get { return GetComponent<Animation>(); } }
-        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public Camera camera { get { return GetComponent<Camera>(); } }
         public GUIText guiText { get { return GetComponent<GUIText>(); } }
     }
@@ -117,7 +116,6 @@ namespace UnityEngine
 
         public Renderer renderer { get { return gameObject.renderer; } }
         public Animation animation { get { return gameObject.animation; } }
-        public AudioSource audio { get { return gameObject.audio; } }
         public Camera camera { get { return gameObject.camera; } }
         public GUIText guiText { get { return gameObject.guiText; } }
 
