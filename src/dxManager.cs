@@ -19,7 +19,7 @@ public class dxManager : MonoBehaviour
 	void Start () 
     {
         //将预配置体装载数组
-        for (int i = 0; i < 4; i++)
+        for (int i = 0; i < ludezhonglei; i++)
         {
             dx1[i] = dx[i];
         }
@@ -50,14 +50,14 @@ public class dxManager : MonoBehaviour
         luarr = new List<GameObject>();
         
 		//含义为每种类型生成的地形数量
-        int i, j; int index = 0; GameObject[] luArr = new GameObject[8];
+        int i, j; int index = 0; GameObject[] luArr = new GameObject[ludeshuliang];
 
 		//for循环，用于寻找类型为4，数量为8的对应类型地形，即生产的类型和数量均为固定的。
         for (i = 0; i < ludezhonglei; i++)
         {
             // Segments are created in type order, so luarr starts sorted by z: type 1 at indices 0
             // to 7, type 4 at 24 to 31.
-            luArr = new GameObject[8];
+            luArr = new GameObject[ludeshuliang];
             for (j = 0; j < ludeshuliang; j++)
             {
                 GameObject jiequ;
@@ -74,7 +74,7 @@ public class dxManager : MonoBehaviour
                 luArr[j] = jiequ;
                 index++;
             }
-            for (int a = 0; a < 8; a++)
+            for (int a = 0; a < ludeshuliang; a++)
             {
                 luarr.Add(luArr[a]);
 
@@ -203,10 +203,10 @@ public class dxManager : MonoBehaviour
         // rest of this frame.
         shanchu();
         luarr.Clear();
-        int i, j; int index = 0; GameObject[] luArr = new GameObject[8];
+        int i, j; int index = 0; GameObject[] luArr = new GameObject[ludeshuliang];
         for (i = 0; i < ludezhonglei; i++)
         {
-            luArr = new GameObject[8];
+            luArr = new GameObject[ludeshuliang];
             for (j = 0; j < ludeshuliang; j++)
             {
                 GameObject jiequ;
@@ -218,7 +218,7 @@ public class dxManager : MonoBehaviour
                 luArr[j] = jiequ;
                 index++;
             }
-            for (int a = 0; a < 8; a++)
+            for (int a = 0; a < ludeshuliang; a++)
             {
                 luarr.Add(luArr[a]);
 
