@@ -9,8 +9,4 @@ public class BezierPointInfo
     public UnityEngine.Vector3 starting;
     public UnityEngine.Vector3 intermediate;
     public UnityEngine.Vector3 end;
-
-    public BezierPointInfo()
-    {
-    }
 }

@@ -7,10 +7,6 @@ public class Console : UnityEngine.MonoBehaviour
     double frames;
     float timeleft;
 
-    public Console()
-    {
-    }
-
     /// <summary>
     /// Averages instantaneous frame rates over a half-second window; returns 0 on every frame
     /// except the one that closes a window.

@@ -6,13 +6,6 @@ public class EnemyAi : MonoBehaviour
     /// Public, so Unity serializes it and shows it in the Inspector.
     /// </summary>
     public int Enemyid;
-    /// <summary>
-    /// Unity creates components itself; never construct with new.
-    /// </summary>
-    public EnemyAi()
-    {
-
-    }
 
     private void Start()
     {

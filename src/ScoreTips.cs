@@ -3,10 +3,6 @@ using System;
 [Serializable]
 public class ScoreTips : UnityEngine.MonoBehaviour
 {
-    public ScoreTips()
-    {
-    }
-
     public virtual System.Collections.IEnumerator Start()
     {
         this.gameObject.transform.localScale = UnityEngine.Vector3.one;
@@ -22,9 +18,5 @@ public class ScoreTips : UnityEngine.MonoBehaviour
         // Waits 0.6 seconds, twice the 0.3-second shrink, before destroying the object.
         yield return new UnityEngine.WaitForSeconds(0.6f);
         UnityEngine.Object.Destroy(this.gameObject);
-    }
-
-    public virtual void Main()
-    {
     }
 }

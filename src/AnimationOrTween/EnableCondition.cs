@@ -1,9 +1,3 @@
-using UnityEngine;
-
-class EmptyPlaceholder
-{
-}
-
 namespace AnimationOrTween
 {
 	/// <summary>
