@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class EnemyAi : MonoBehaviour
 {
-    /// <summary>
-    /// Public, so Unity serializes it and shows it in the Inspector.
-    /// </summary>
     public int Enemyid;
 
     private void Start()

@@ -1,8 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Empty behaviour with no logic.
-/// </summary>
 public class UIjifen : MonoBehaviour {
 
 	// Use this for initialization

@@ -1,8 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Empty behaviour with no logic.
-/// </summary>
 public class UIzanting : MonoBehaviour {
 
 	// Use this for initialization

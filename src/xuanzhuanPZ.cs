@@ -1,7 +1,4 @@
 using UnityEngine;
 
-/// <summary>
-/// Empty component.
-/// </summary>
 public class xuanzhuanPZ : MonoBehaviour {
 }
